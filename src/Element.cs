@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
-using LinearAlgebra;
+using TJU.AC.LinearAlgebra;
 
 namespace StructureLab
 {

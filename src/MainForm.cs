@@ -706,7 +706,7 @@ namespace StructureLab
 			if (rtbEdition.Text == "")
 				return;
 			if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-				rtbEdition.SaveFile(saveFileDialog1.FileName, RichTextBoxStreamType.PlainText);
+				File.WriteAllText(saveFileDialog1.FileName, rtbEdition.Text);
 		}
 		
 		//求解 button
@@ -742,7 +742,7 @@ namespace StructureLab
 				string momentPath = currentPath + @"\Moment.txt";
 				string shearPath = currentPath + @"\Shear.txt";
 				string axialPath = currentPath + @"\Axial.txt";
-				rtbEdition.SaveFile(dataPath, RichTextBoxStreamType.PlainText);
+				File.WriteAllText(dataPath, rtbEdition.Text);
 				Form1 matlabForm = new Form1();
 				matlabForm.button1_Click(null,null);
 				Matrix K0TwoInverse = null;

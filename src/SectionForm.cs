@@ -8,7 +8,6 @@ namespace StructureLab
     /// Subscribers receive the finished definition line; the form itself never writes to
     /// elementData or sectionData.
     /// </summary>
-    public delegate void setTextValue(string str);
     public partial class SectionForm : Form
     {
         public event setTextValue setFormTextValue;

@@ -1,5 +1,5 @@
 using System;
-using IXVARIX.AC.LinearAlgebra;
+using TJU.AC.LinearAlgebra;
 
 namespace StructureLab.matLab
 {
