@@ -71,9 +71,14 @@ namespace TJU.AC.LinearAlgebra
             return new Vector(values.Column(column));
         }
 
-        /// <summary>Throws when the matrix is singular, as the stiffness of a mechanism is.</summary>
+        /// <summary>
+        /// Throws when the matrix is singular, as the stiffness of a mechanism is. An empty matrix,
+        /// as where every displacement is given, is its own inverse.
+        /// </summary>
         public Matrix Inverse()
         {
+            if (values.RowCount == 0)
+                return this;
             double condition = values.ConditionNumber();
             if (double.IsNaN(condition) || condition > 1e12)
                 throw new InvalidOperationException("The matrix is singular.");

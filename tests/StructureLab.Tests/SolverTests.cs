@@ -41,6 +41,17 @@ namespace StructureLab.Tests
         }
 
         [Fact]
+        public void BeamFixedAtBothEndsHasNoUnknown()
+        {
+            using (MainForm main = Ui.Model(Ui.Beam.Concat(new[] { "支座,1,6,0,0,0", "支座,2,6,0,0,0" }).ToArray()))
+            {
+                Assert.Empty(Solve(main));
+                Assert.Equal(13.333, Ui.Values("Moment")[0], 3);
+                Assert.Equal(-6.667, Ui.Values("Moment")[50], 3);
+            }
+        }
+
+        [Fact]
         public void ReleasedEndCarriesNoMoment()
         {
             string[] lines = Ui.Propped.Select(l => l.Replace("单元,1,1,2,1,1,1,", "单元,1,1,2,1,1,0,")).ToArray();
