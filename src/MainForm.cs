@@ -608,6 +608,22 @@ namespace StructureLab
 		{
 			showStructure = panelShow.CreateGraphics();
 			paintCoor(showStructure);
+			// Under Mono the panel is repainted blank when a dialog or message box closes, so the
+			// model, or the diagram on show, is drawn again.
+			if (rabShowStructure.Checked || Moment.Count == 0)
+				newPaint(showStructure);
+			else
+			{
+				List<DrawInterForce> diagram = rabShowShear.Checked ? Shear : rabShowPush.Checked ? Push : Moment;
+				for (int i = 0; i < pointData.Count; i++)
+					pointData[i].drawPoint(showStructure);
+				for (int i = 0; i < elementData.Count; i++)
+					elementData[i].drawElement(showStructure);
+				for (int i = 0; i < supportData.Count; i++)
+					supportData[i].drawSupport(showStructure);
+				for (int i = 0; i < diagram.Count; i++)
+					diagram[i].drawForce(showStructure);
+			}
 		}
 
         /// <summary>

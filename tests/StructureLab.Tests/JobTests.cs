@@ -41,6 +41,7 @@ namespace StructureLab.Tests
                 });
                 Assert.Equal("结点,1,4,0\n", Ui.Get<RichTextBox>(main, "rtbEdition").Text);
                 Assert.Single(main.pointData);
+                Assert.True(Ui.Pixels(main, Color.Blue) > 0);
             }
         }
 
@@ -152,7 +153,7 @@ namespace StructureLab.Tests
                 Assert.Empty(Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click")));
                 Assert.True(Ui.Get<RadioButton>(main, "rabShowBending").Visible);
                 Assert.Single(main.Moment);
-                Assert.True(Ui.LabelPixels(main) > 0);
+                Assert.True(Ui.Pixels(main, Color.Navy) > 0);
                 double[] moment = Ui.Values("Moment");
                 Assert.Equal(20, moment[0], 3);
                 Assert.Equal(-11.248, moment[62], 3);
@@ -171,11 +172,11 @@ namespace StructureLab.Tests
             {
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click"));
                 Ui.Get<RadioButton>(main, "rabShowShear").Checked = true;
-                Assert.True(Ui.LabelPixels(main) > 0);
+                Assert.True(Ui.Pixels(main, Color.Navy) > 0);
                 Ui.Get<RadioButton>(main, "rabShowStructure").Checked = true;
-                Assert.Equal(0, Ui.LabelPixels(main));
+                Assert.Equal(0, Ui.Pixels(main, Color.Navy));
                 Ui.Get<RadioButton>(main, "rabShowBending").Checked = true;
-                Assert.True(Ui.LabelPixels(main) > 0);
+                Assert.True(Ui.Pixels(main, Color.Navy) > 0);
             }
         }
 

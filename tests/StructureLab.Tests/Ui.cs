@@ -87,8 +87,8 @@ namespace StructureLab.Tests
             return System.IO.File.ReadAllLines(File(name)).Where(l => l.Trim() != "").Select(l => double.Parse(l.Split(' ')[2])).ToArray();
         }
 
-        /// <summary>Pixels of the diagrams' navy labels now on screen in the drawing panel.</summary>
-        public static int LabelPixels(MainForm main)
+        /// <summary>Pixels of the given colour now on screen in the drawing panel.</summary>
+        public static int Pixels(MainForm main, Color colour)
         {
             Panel panel = Get<Panel>(main, "panelShow");
             Application.DoEvents();
@@ -99,11 +99,8 @@ namespace StructureLab.Tests
                 int count = 0;
                 for (int x = 0; x < shot.Width; x++)
                     for (int y = 0; y < shot.Height; y++)
-                    {
-                        Color c = shot.GetPixel(x, y);
-                        if (c.R < 40 && c.G < 40 && c.B > 90 && c.B < 170)
+                        if (shot.GetPixel(x, y).ToArgb() == colour.ToArgb())
                             count++;
-                    }
                 return count;
             }
         }
