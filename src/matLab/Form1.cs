@@ -40,7 +40,7 @@ namespace StructureLab.matLab
             string projectPath = Application.StartupPath;
             List<NodeCalu> nodes = new List<NodeCalu>();
             List<Unit> units = new List<Unit>();
-            List<PointCalu> ends = new List<PointCalu>();
+            Dictionary<int, PointCalu> ends = new Dictionary<int, PointCalu>();//端点编号 → 单元端点
             Dictionary<int, int[]> endFlags = new Dictionary<int, int[]>();//端点编号 → u、v、θ是否与结点相连
             List<UF> loads = new List<UF>();
             foreach (string line in File.ReadAllLines(projectPath + "\\data.txt"))
@@ -61,8 +61,8 @@ namespace StructureLab.matLab
                     PointCalu pj = new PointCalu(nj.nno, unit.pno2, 0, 0, 0, unit.uno);
                     ni.Ap_li_p(pi);
                     nj.Ap_li_p(pj);
-                    ends.Add(pi);
-                    ends.Add(pj);
+                    ends[unit.pno1] = pi;
+                    ends[unit.pno2] = pj;
                     endFlags[unit.pno1] = new int[] { int.Parse(v[4]), int.Parse(v[5]), int.Parse(v[6]) };
                     endFlags[unit.pno2] = new int[] { int.Parse(v[7]), int.Parse(v[8]), int.Parse(v[9]) };
                 }
@@ -82,8 +82,8 @@ namespace StructureLab.matLab
             {
                 Unit unit = units.First(u => u.uno == uf.uno);
                 Vector f = new LoadCalu(uf.uno, uf.F_type, uf.F_size, uf.po1, uf.po2, uf.beta0 * Math.PI / 180, unit.length, unit.alpha).Eq_load();
-                ends.First(p => p.pno == unit.pno1).Ap_FMe(f[0], f[1], f[2]);
-                ends.First(p => p.pno == unit.pno2).Ap_FMe(f[3], f[4], f[5]);
+                ends[unit.pno1].Ap_FMe(f[0], f[1], f[2]);
+                ends[unit.pno2].Ap_FMe(f[3], f[4], f[5]);
             }
             //自由度编号：与结点相连的端点共用结点的自由度，释放的端点各有自己的自由度；null为未知位移
             List<double?> dof = new List<double?>();
@@ -111,13 +111,13 @@ namespace StructureLab.matLab
             double[] P = new double[count];
             foreach (Unit unit in units)
             {
-                int[] g = Code(ends.First(p => p.pno == unit.pno1), ends.First(p => p.pno == unit.pno2));
+                int[] g = Code(ends[unit.pno1], ends[unit.pno2]);
                 Matrix ke = unit.Ke();
                 for (int a = 0; a < 6; a++)
                     for (int b = 0; b < 6; b++)
                         K[g[a], g[b]] += ke[a, b];
             }
-            foreach (PointCalu p in ends)
+            foreach (PointCalu p in ends.Values)
             {
                 P[p.u_pno.Value] += p.Fe_x;
                 P[p.v_pno.Value] += p.Fe_y;
@@ -152,7 +152,7 @@ namespace StructureLab.matLab
                 for (int a = 0; a < free.Length; a++)
                     d_all[free[a]] = d_f[a];
             }
-            foreach (PointCalu p in ends)
+            foreach (PointCalu p in ends.Values)
             {
                 p.Set_u(d_all[p.u_pno.Value]);
                 p.Set_v(d_all[p.v_pno.Value]);
@@ -162,8 +162,8 @@ namespace StructureLab.matLab
             List<string> pf = new List<string>();
             foreach (Unit unit in units.OrderBy(u => u.uno))
             {
-                PointCalu a = ends.First(p => p.pno == unit.pno1);
-                PointCalu b = ends.First(p => p.pno == unit.pno2);
+                PointCalu a = ends[unit.pno1];
+                PointCalu b = ends[unit.pno2];
                 double[] de = { a.u.Value, a.v.Value, a.sita.Value, b.u.Value, b.v.Value, b.sita.Value };
                 Vector kd = (unit.Ke() * new Matrix((Vector)de)).GetCol(0);
                 double[] r = { kd[0] - a.Fe_x, kd[1] - a.Fe_y, kd[2] - a.Me, kd[3] - b.Fe_x, kd[4] - b.Fe_y, kd[5] - b.Me };
