@@ -18,6 +18,12 @@ namespace StructureLab.Tests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
+        /// <summary>Mono's file dialog falls back to the Desktop folder when the one it remembers is gone.</summary>
+        static Ui()
+        {
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
+        }
+
         public static T Get<T>(object target, string field)
         {
             Type type = target.GetType();
