@@ -28,9 +28,12 @@ namespace StructureLab
             }
             else
             {
-                // Only empty text is rejected above; a non-numeric number here makes int.Parse
-                // throw.
-                int elementNo1 = int.Parse(tbElementNo.Text);
+                int elementNo1;
+                if (!int.TryParse(tbElementNo.Text, out elementNo1))
+                {
+                    MessageBox.Show("单元编号输入格式错误！");
+                    return;
+                }
                 for (int i = 0; i < elementData.Count; i++)
                     if (elementNo1 == elementData[i].elementNo)
                     {
@@ -136,8 +139,7 @@ namespace StructureLab
                 tbElementNo.Text = (elementData[elementData.Count - 1].elementNo + 1).ToString();
             cobLeftPoint.Items.Clear();
             cobRightPoint.Items.Clear();
-            // Index 2 is "铰接", which matches the pinned ends drawn in the Paint handler. Setting
-            // it raises SelectedIndexChanged, which redraws each half.
+            // Index 2 is "铰接". Setting it raises SelectedIndexChanged, which redraws each half.
             cobLeftConnection.SelectedIndex = 2;
             cobRightConnection.SelectedIndex = 2;
             for (int i = 0; i < pointData.Count; i++)
@@ -224,12 +226,11 @@ namespace StructureLab
         private void ElementDiagramGroupBox_Paint(object sender, PaintEventArgs e)
         {
             // This gets a fresh Graphics on every paint and replaces the cached one used by the
-            // combo box handlers. It always draws pinned symbols at both ends, whatever the
-            // selected joints are.
+            // combo box handlers. Each end is drawn with the joint selected for it.
             showElement = ElementDiagramGroupBox.CreateGraphics();
             showElement.DrawLine(new Pen(Color.Black, 2), 70, ElementDiagramGroupBox.ClientSize.Height / 2, ElementDiagramGroupBox.ClientSize.Width - 70, ElementDiagramGroupBox.ClientSize.Height / 2);
-            drawJoint_graph(70, ElementDiagramGroupBox.ClientSize.Height / 2, showElement);
-            drawJoint_graph(ElementDiagramGroupBox.ClientSize.Width - 70, ElementDiagramGroupBox.ClientSize.Height / 2, showElement);
+            cobLeftConnection_SelectedIndexChanged(sender, e);
+            cobRightConnection_SelectedIndexChanged(sender, e);
         }
 
         private void cobLeftConnection_SelectedIndexChanged(object sender, EventArgs e)

@@ -49,19 +49,18 @@ namespace StructureLab
         }
 
         /// <summary>
-        /// The check is by shape only. Text such as "a.b" passes here and then makes double.Parse
-        /// throw in transferToNum.
+        /// The text must have one of the shapes below and its parts must be numbers.
         /// </summary>
         public bool isCorrect(string value)  //判断荷载距离输入是否正确，允许形式为a/b、xx.x、0或1，其余均为非法
         {
             if (value.Contains('/'))
             {
                 string[] a = value.Split('/');
-                if (a[0] != "" && a[1] != "")
+                double a1, b1;
+                if (a[0] != "" && a[1] != "" && double.TryParse(a[0], out a1) && double.TryParse(a[1], out b1))
                 {
-                    // Only a literal "0" denominator is rejected. "00" passes and divides to
-                    // infinity.
-                    if (a[1] == "0")
+                    // A zero denominator, however written, is rejected.
+                    if (b1 == 0)
                         return false;
                     return true;
                 }
@@ -71,7 +70,8 @@ namespace StructureLab
             else if (value.Contains('.'))
             {
                 string[] a = value.Split('.');
-                if (a[0] != "" && a[1] != "")
+                double v;
+                if (a[0] != "" && a[1] != "" && double.TryParse(value, out v))
                     return true;
                 else
                     return false;

@@ -163,15 +163,13 @@ namespace StructureLab
                 }
             }
 
-            if (this.tbLoadValue.Text == "")
+            Double value;
+            if (this.tbLoadValue.Text == "" || !Double.TryParse(this.tbLoadValue.Text, out value))
             {
                global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
             }
             else {
                 int loadType;
-                // An empty box is caught above, but any other text that is not a number makes
-                // Double.Parse throw here.
-                Double value = Double.Parse(this.tbLoadValue.Text);
                 if (!isCorrect(this.cobLeftPlace.Text) || !isCorrect(this.cobToLeftPlace.Text))
                 {
                     global::System.Windows.Forms.MessageBox.Show("荷载距离输入格式错误！");
@@ -192,7 +190,12 @@ namespace StructureLab
                     }
                     else
                     {
-                        double angel = double.Parse(this.cobLoadAngle.Text);
+                        double angel;
+                        if (!double.TryParse(this.cobLoadAngle.Text, out angel))
+                        {
+                            global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
+                            return;
+                        }
                         if (this.cobLoadType.Text == "（1）集中力")
                         {
                             loadType = 1;
@@ -251,18 +254,18 @@ namespace StructureLab
         }
 
         /// <summary>
-        /// Accepts "a/b" with both parts present and b not the literal "0", "x.y" with both parts
-        /// present, or exactly "0" or "1". Parsing happens later in transferToNum, so text that
-        /// passes here can still fail to parse.
+        /// Accepts "a/b" with both parts numbers and b not zero, "x.y" with both parts present
+        /// that is a number, or exactly "0" or "1", so transferToNum can parse what passes here.
         /// </summary>
         public bool isCorrect(String value)
         {
             if (value.Contains('/'))
             {
                 String[] valeSplit = value.Split('/');
-                if (valeSplit[0] != "" && valeSplit[1] != "")
+                double value1, value2;
+                if (valeSplit[0] != "" && valeSplit[1] != "" && Double.TryParse(valeSplit[0], out value1) && Double.TryParse(valeSplit[1], out value2))
                 {
-                    if (valeSplit[1] == "0")
+                    if (value2 == 0)
                     {
                         return false;
                     }
@@ -277,7 +280,8 @@ namespace StructureLab
             else if (value.Contains('.'))
             {
                 String[] valeSplit = value.Split('.');
-                if (valeSplit[0] != "" && valeSplit[1] != "")
+                double value1;
+                if (valeSplit[0] != "" && valeSplit[1] != "" && Double.TryParse(value, out value1))
                     return true;
                 else
                     return false;
@@ -517,7 +521,13 @@ namespace StructureLab
                 {
                     // Convert.ToInt32 rounds a typed angle such as 45.6 to 46 for drawing, while
                     // the value that is sent keeps its decimals.
-                    int loadAngel = Convert.ToInt32(double.Parse(this.cobLoadAngle.Text));
+                    double angel;
+                    if (!double.TryParse(this.cobLoadAngle.Text, out angel))
+                    {
+                        global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
+                        return;
+                    }
+                    int loadAngel = Convert.ToInt32(angel);
                     int loadtype;
                     if (this.cobLoadType.Text == "（1）集中力")
                     {

@@ -404,15 +404,14 @@ namespace StructureLab
 		//删除按钮
 		private void btnDelete_Click(object sender, System.EventArgs e)
 		{
-			// Every delete throws away results, lists and result files. The model is then rebuilt
-			// only from the lines that are kept.
+			// Every delete throws away results and result files. The lists are cleared only when
+			// lines are removed, and the model is then rebuilt from the lines that are kept.
 			Moment.Clear();
 			Shear.Clear();
 			Push.Clear();
 
             this.thisNoShow();
 			deleteLineData.Clear();
-			this.clearThisObject();
 			this.deleteFile();
 			string[] sLines = rtbEdition.Lines;
 		
@@ -426,6 +425,11 @@ namespace StructureLab
 			else if (tbDeleteLine.Text == "")
 			{
 				MessageBox.Show("输入行数不能为空！");
+				tbDeleteLine.Text = "";
+			}
+			else if (!int.TryParse(tbDeleteLine.Text, out int lineNo))
+			{
+				MessageBox.Show("输入行数格式错误！");
 				tbDeleteLine.Text = "";
 			}                                            //注意索引与行号
 			else if (int.Parse(tbDeleteLine.Text)-1<0)
@@ -525,6 +529,7 @@ namespace StructureLab
                 }
 
 						//删除点出来等part
+						this.clearThisObject();
 						rtbEdition.Clear();
                         deleteSelectedLines(deleteLineData, sLines, showStructure);
 						tbDeleteLine.Text = "";
@@ -667,10 +672,15 @@ namespace StructureLab
 		//打开文件 button
 		private void ToolStripMenuItemNew_Click(object sender, System.EventArgs e)
 		{
-			// Opening a file replaces the whole model. The lists and the panel are cleared before
-			// the new lines are replayed.
+			// Opening a file replaces the whole model. The lists, the results with their files and
+			// the panel are cleared before the new lines are replayed.
 			this.rtbEdition.Clear();
 			this.clearThisObject();
+			this.Moment.Clear();
+			this.Shear.Clear();
+			this.Push.Clear();
+			this.deleteFile();
+			this.thisNoShow();
 
 			showStructure = panelShow.CreateGraphics();
 			showStructure.Clear(this.panelShow.BackColor);
@@ -779,6 +789,9 @@ namespace StructureLab
 				 formElse.button1_Click(null, null);
 
 				 //打开文件，把数据存下来
+				 this.Moment.Clear();
+				 this.Shear.Clear();
+				 this.Push.Clear();
 				 saveToThisMoment(momentPath);
 				 saveToThisShear(shearPath);
 				 saveToThisPush(axialPath);
@@ -1091,7 +1104,7 @@ namespace StructureLab
 			Graphics g = Graphics.FromImage(map);
 			this.newPaint(g);
 			if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-				map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+				map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
 			g.Dispose();
         }
 
@@ -1128,7 +1141,7 @@ namespace StructureLab
 					Moment[i].drawForce(g);
 				}
 				if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
 				g.Dispose();
 			}
         }
@@ -1166,7 +1179,7 @@ namespace StructureLab
 					Shear[i].drawForce(g);
 				}
 				if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
 				g.Dispose();
 			}
         }
@@ -1204,7 +1217,7 @@ namespace StructureLab
 					Push[i].drawForce(g);
 				}
 				if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
-					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+					map.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Png);
 				g.Dispose();
 			}
         }

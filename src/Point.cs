@@ -58,8 +58,7 @@ namespace StructureLab
         }
         public bool isNewPaint()
         {
-            // hasGrid must exceed 1, not just be nonzero, for a redraw.
-            if (this.hasGrid > 1 && this.hasJoint > 0)
+            if (this.hasGrid > 0 && this.hasJoint > 0)
                 return true;
             else
                 return false;

@@ -16,7 +16,7 @@ namespace StructureLab
         }
 
         /// <summary>
-        /// Only empty fields are rejected. Non-numeric text makes int.Parse or double.Parse throw.
+        /// Empty fields and text that is not a number are rejected with a message.
         /// </summary>
         private void btnAffirm_Click(object sender, EventArgs e)
         {
@@ -32,7 +32,12 @@ namespace StructureLab
             {
                 // Both duplicate checks return before the event is raised, so the form stays open
                 // for a correction.
-                int pointNo = int.Parse(this.tbPointNo.Text);
+                int pointNo;
+                if (!int.TryParse(this.tbPointNo.Text, out pointNo))
+                {
+                    MessageBox.Show("结点编号输入格式错误！");
+                    return;
+                }
                 //判断输入的节点编号有没有和之前的重复，若无重复则不作处理，有则提醒
                 for (int i = 0; i < pointData.Count; i++)
                     if (pointNo == pointData[i].pointNo)
@@ -40,8 +45,12 @@ namespace StructureLab
                         MessageBox.Show("结点编号不能相同！");
                         return;
                     }
-                double xCoor = double.Parse(this.tbXCoor.Text);
-                double yCoor = double.Parse(this.tbYCoor.Text);
+                double xCoor, yCoor;
+                if (!double.TryParse(this.tbXCoor.Text, out xCoor) || !double.TryParse(this.tbYCoor.Text, out yCoor))
+                {
+                    MessageBox.Show("结点坐标输入格式错误！");
+                    return;
+                }
 
                 //判断输入的节点坐标编号有没有和之前的重复，若无重复则不作处理，有则提醒
                 for (int i = 0; i < pointData.Count; i++)

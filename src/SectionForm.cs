@@ -31,10 +31,13 @@ namespace StructureLab
             }
             else
             {
-                double eiNum = double.Parse(tbEI.Text);
-                double eaNum = double.Parse(tbEA.Text);
-                // A zero stiffness is rejected; non-numeric text is not caught here and makes
-                // double.Parse throw.
+                double eiNum, eaNum;
+                if (!double.TryParse(tbEI.Text, out eiNum) || !double.TryParse(tbEA.Text, out eaNum))
+                {
+                    MessageBox.Show("单元截面值输入格式错误！");
+                    return;
+                }
+                // A zero stiffness is rejected.
                 if (eiNum == 0 || eaNum == 0)
                 {
                     MessageBox.Show("单元截面值不能为零！");

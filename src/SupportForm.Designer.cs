@@ -61,9 +61,12 @@ namespace StructureLab
             else
             {
                 int pointNo = Int32.Parse(cobPointNo.Text);
-                double X = Double.Parse(tbXCoor.Text);
-                double Y = Double.Parse(tbYCoor.Text);
-                double corner = Double.Parse(tbSetaCoor.Text);
+                double X, Y, corner;
+                if (!Double.TryParse(tbXCoor.Text, out X) || !Double.TryParse(tbYCoor.Text, out Y) || !Double.TryParse(tbSetaCoor.Text, out corner))
+                {
+                    MessageBox.Show("支座位移输入格式错误！");
+                    return;
+                }
                 int kind;
                 if (cobSupportType.Text == "（1）单铰支座竖向") kind = 1;
                 else if (cobSupportType.Text == "（2）单铰支座横向") kind = 2;

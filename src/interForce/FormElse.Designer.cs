@@ -50,7 +50,7 @@ namespace StructureLab.interForce
             int columnLoad = 0;
             StreamReader sr = File.OpenText(path2);
             string input = sr.ReadLine();
-            string[] line_values = input.Split(new char[] { ',' });
+            string[] line_values = (input ?? "").Split(new char[] { ',' });
             columnLoad = line_values.Length;
             sr.Close();
             StreamReader sr2 = File.OpenText(path2);
@@ -168,8 +168,8 @@ namespace StructureLab.interForce
                         }
                         for (j = final; j < 101; j++)
                         {
-                            q[j] = q[j - 1];
-                            Force[j] = Force[j - 1];
+                            q[j] = q[j] - arrayLoadElement[k, 2] * Math.Sin((arrayLoadElement[k, 5] / 360) * 2 * 3.1416) * (flag - 1)/100.0 * arrayLoads[i, 1];
+                            Force[j] = Force[j] - arrayLoadElement[k, 2] * Math.Cos((arrayLoadElement[k, 5] / 360) * 2 * 3.1416) * (flag - 1)/100.0 * arrayLoads[i, 1];
                         }
                     }
 
@@ -186,8 +186,8 @@ namespace StructureLab.interForce
                         }
                         for (j = final; j < 101; j++)
                         {
-                            q[j] = q[j - 1];
-                            Force[j] = Force[j - 1];
+                            q[j] = q[j] + arrayLoadElement[k, 2] * Math.Cos((arrayLoads[i, 10] / 360) * 2 * 3.1416) * Math.Cos((arrayLoads[i, 10] / 360) * 2 * 3.1416) * (flag - 1)/100.0 * arrayLoads[i, 1];
+                            Force[j] = Force[j] + arrayLoadElement[k, 2] * Math.Cos((arrayLoads[i, 10] / 360) * 2 * 3.1416) * Math.Sin((arrayLoads[i, 10] / 360) * 2 * 3.1416) * (flag - 1)/100.0  * arrayLoads[i, 1];
                         }
 
                     }
@@ -204,8 +204,8 @@ namespace StructureLab.interForce
                         }
                         for (j = final; j < 101; j++)
                         {
-                            q[j] = q[j - 1];
-                            Force[j] = Force[j - 1];
+                            q[j] = q[j] + arrayLoadElement[k, 2] * Math.Sin((arrayLoads[i, 10] / 360) * 2 * 3.1416) * Math.Sin((arrayLoads[i, 10] / 360) * 2 * 3.1416) * (flag - 1)/100.0  * arrayLoads[i, 1];
+                            Force[j] = Force[j] - arrayLoadElement[k, 2] * Math.Cos((arrayLoads[i, 10] / 360) * 2 * 3.1416) * Math.Sin((arrayLoads[i, 10] / 360) * 2 * 3.1416) * (flag - 1)/100.0  * arrayLoads[i, 1];
                         }
 
                     }

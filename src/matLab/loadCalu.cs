@@ -46,10 +46,10 @@ namespace StructureLab.matLab
             //荷载等效的矩阵
             double[] F=new double[6];
             // c1 is the distance from end i to the start of the load, c2 the distance from its end
-            // to end j, and c3 the loaded length. With po1 = 0.25, po2 = 0.75 and length 8, this
-            // gives 2, 2 and 4.
+            // to end j (from po1 for a point load, which leaves po2 unused), and c3 the loaded
+            // length. With po1 = 0.25, po2 = 0.75 and length 8, this gives 2, 2 and 4.
             double c1 = po1 * length;
-            double c2 = length - po2 * length;
+            double c2 = length - (F_type == 1 ? po1 : po2) * length;
             double c3 = (po2 - po1) * length;
             //F_type=1分类
             if (F_type == 1)

@@ -28,8 +28,13 @@ namespace StructureLab.Tests
                     Ui.Set(form, "tbXCoor", "0");
                     Ui.Set(form, "tbYCoor", "0");
                     Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbPointNo", "x");
+                    Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbPointNo", "2");
+                    Ui.Set(form, "tbXCoor", "a");
+                    Ui.Press(form, "btnAffirm");
                 });
-                Assert.Equal(new[] { "结点编号不能为空！", "结点坐标不能为空！", "结点编号不能相同！", "结点坐标不能完全相同！" }, messages);
+                Assert.Equal(new[] { "结点编号不能为空！", "结点坐标不能为空！", "结点编号不能相同！", "结点坐标不能完全相同！", "结点编号输入格式错误！", "结点坐标输入格式错误！" }, messages);
                 Assert.Single(main.pointData);
             }
         }
@@ -47,6 +52,8 @@ namespace StructureLab.Tests
                 {
                     Ui.Set(form, "tbElementNo", "");
                     Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbElementNo", "x");
+                    Ui.Press(form, "btnAffirm");
                     Ui.Set(form, "tbElementNo", "1");
                     Ui.Press(form, "btnAffirm");
                     Ui.Set(form, "tbElementNo", "2");
@@ -55,7 +62,7 @@ namespace StructureLab.Tests
                     Ui.Pick(form, "cobRightPoint", "1");
                     Ui.Press(form, "btnAffirm");
                 });
-                Assert.Equal(new[] { "单元编号不能为空！", "单元编号不能相同！", "左右端点不能为空！", "单元两端结点不能完全相同！" }, messages);
+                Assert.Equal(new[] { "单元编号不能为空！", "单元编号输入格式错误！", "单元编号不能相同！", "左右端点不能为空！", "单元两端结点不能完全相同！" }, messages);
                 Assert.Single(main.elementData);
             }
         }
@@ -71,8 +78,10 @@ namespace StructureLab.Tests
                 {
                     Ui.Set(form, "tbXCoor", "");
                     Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbXCoor", "a");
+                    Ui.Press(form, "btnAffirm");
                 });
-                Assert.Equal(new[] { "支座位移不能为空！" }, messages);
+                Assert.Equal(new[] { "支座位移不能为空！", "支座位移输入格式错误！" }, messages);
                 main.Form_setFormTextValue("支座,1,6,0,0,0\n");
                 Assert.Equal(new[] { "无多余结点使用！" }, Ui.Run(() => Ui.Click(main, "SupportStripButton_Click")));
                 Assert.Single(main.supportData);
@@ -88,18 +97,26 @@ namespace StructureLab.Tests
             {
                 List<string> messages = Ui.Run(() => Ui.Click(main, "LoadStripButton_Click"), form =>
                 {
+                    Ui.Pick(form, "cobLoadType", "（1）集中力");
+                    Ui.Set(form, "tbLoadValue", "10");
+                    Ui.Set(form, "cobLoadAngle", "a");
+                    Ui.Press(form, "btnAffirm");
                     Ui.Pick(form, "cobLoadType", "（3）均布荷载（沿单元）");
+                    Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbLoadValue", "a");
                     Ui.Press(form, "btnAffirm");
                     Ui.Set(form, "tbLoadValue", "10");
                     Ui.Set(form, "cobLeftPlace", "1/");
                     Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "cobLeftPlace", "x.5");
+                    Ui.Press(form, "btnPreview");
                     Ui.Set(form, "cobLeftPlace", "3/2");
                     Ui.Press(form, "btnAffirm");
                     Ui.Set(form, "cobLeftPlace", "3/4");
                     Ui.Set(form, "cobToLeftPlace", "1/4");
                     Ui.Press(form, "btnAffirm");
                 });
-                Assert.Equal(new[] { "输入荷载错误！", "荷载距离输入格式错误！", "输入不超过杆长！", "荷载左端距离大于右端距离！" }, messages);
+                Assert.Equal(new[] { "输入荷载错误！", "输入荷载错误！", "输入荷载错误！", "荷载距离输入格式错误！", "荷载距离输入格式错误！", "输入不超过杆长！", "荷载左端距离大于右端距离！" }, messages);
                 Assert.Empty(main.loadData);
             }
         }
@@ -117,8 +134,10 @@ namespace StructureLab.Tests
                     Ui.Press(form, "btnAffirm");
                     Ui.Set(form, "tbEI", "0");
                     Ui.Press(form, "btnAffirm");
+                    Ui.Set(form, "tbEI", "a");
+                    Ui.Press(form, "btnAffirm");
                 });
-                Assert.Equal(new[] { "单元截面性质不能为空！", "单元截面值不能为零！" }, messages);
+                Assert.Equal(new[] { "单元截面性质不能为空！", "单元截面值不能为零！", "单元截面值输入格式错误！" }, messages);
                 main.Form_setFormTextValue("单元截面性质,1,1,1\n");
                 Assert.Equal(new[] { "无多余单元使用！" }, Ui.Run(() => Ui.Click(main, "SectionStripButton_Click")));
                 Assert.Single(main.sectionData);
@@ -133,15 +152,16 @@ namespace StructureLab.Tests
             using (MainForm main = Ui.Model("结点,1,0,0", "结点,2,4,0"))
             {
                 List<string> messages = new List<string>();
-                foreach (string line in new[] { "", "0", "3" })
+                foreach (string line in new[] { "", "x", "0", "3" })
                 {
                     Ui.Set(main, "tbDeleteLine", line);
                     messages.AddRange(Ui.Run(() => Ui.Click(main, "btnDelete_Click")));
                 }
-                Assert.Equal(new[] { "输入行数不能为空！", "输入行数不能小于一！", "输入行数不能大于总行数！" }, messages);
+                Assert.Equal(new[] { "输入行数不能为空！", "输入行数格式错误！", "输入行数不能小于一！", "输入行数不能大于总行数！" }, messages);
                 Ui.Set(main, "tbDeleteLine", "2");
                 Ui.Run(() => Ui.Click(main, "btnDelete_Click"), null, DialogResult.Cancel);
                 Assert.Equal("结点,1,0,0\n结点,2,4,0\n", Ui.Get<RichTextBox>(main, "rtbEdition").Text);
+                Assert.Equal(2, main.pointData.Count);
             }
         }
 
@@ -152,12 +172,12 @@ namespace StructureLab.Tests
             {
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click"));
                 List<string> messages = new List<string>();
-                foreach (string place in new[] { "1/", "3/2" })
+                foreach (string place in new[] { "1/", "x.5", "1/x", "0/00", "3/2" })
                 {
                     Ui.Set(main, "cobLeftPlace", place);
                     messages.AddRange(Ui.Run(() => Ui.Click(main, "btnViewForce_Click")));
                 }
-                Assert.Equal(new[] { "荷载距离输入格式错误！", "输入不超过杆长！" }, messages);
+                Assert.Equal(new[] { "荷载距离输入格式错误！", "荷载距离输入格式错误！", "荷载距离输入格式错误！", "荷载距离输入格式错误！", "输入不超过杆长！" }, messages);
             }
         }
 

@@ -59,6 +59,10 @@ namespace StructureLab.Tests
                 });
                 Assert.EndsWith("单元,1,1,2,1,1,1,1,1,0\n", Ui.Get<RichTextBox>(main, "rtbEdition").Text);
                 Assert.Single(main.elementData);
+                // A member pinned at node 1, where element 1 is rigid, has its hinge drawn off the node.
+                main.Form_setFormTextValue("结点,3,0,4\n");
+                main.Form_setFormTextValue("单元,2,1,3,1,1,0,1,1,1\n");
+                Assert.True(main.elementData[1].leftIsGrid);
             }
         }
 
@@ -134,13 +138,18 @@ namespace StructureLab.Tests
             using (MainForm main = Ui.Model(Ui.Propped))
             {
                 string text = Ui.Get<RichTextBox>(main, "rtbEdition").Text;
+                Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click"));
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSave_Click"), form => Ui.ChooseFile(form, path));
-                Ui.Click(main, "toolStripMenuItem1_Click");
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemNew_Click"), form => Ui.ChooseFile(form, path));
                 Assert.Equal(text, Ui.Get<RichTextBox>(main, "rtbEdition").Text.TrimEnd('\n') + "\n");
                 Assert.Equal(2, main.pointData.Count);
                 Assert.Equal(2, main.supportData.Count);
                 Assert.Single(main.sectionData);
+                // The opened model has no results yet, also after a resize.
+                main.Size = new Size(main.Width + 200, main.Height);
+                Application.DoEvents();
+                Assert.Empty(main.Moment);
+                Assert.False(Ui.Get<RadioButton>(main, "rabShowBending").Visible);
             }
             File.Delete(path);
         }

@@ -90,6 +90,25 @@ namespace StructureLab.Tests
         }
 
         [Fact]
+        public void PointLoads()
+        {
+            string[] simple = { "支座,1,3,0,0,0", "支座,2,1,0,0,0", "单元截面性质,1,1,1" };
+            // A point load listed before a distributed load that ends short of it still counts past that end.
+            using (MainForm main = Ui.Model(Ui.Beam.Take(3).Concat(new[] { "单元荷载,1,1,10,0.75,0.75,270", "单元荷载,1,3,10,0,0.5,270" }).Concat(simple).ToArray()))
+            {
+                Assert.Empty(Solve(main));
+                Assert.Equal(-17.5, Ui.Values("Shear")[0], 3);
+                Assert.Equal(12.5, Ui.Values("Shear")[100], 3);
+            }
+            // A point load acts at its from fraction whatever its to fraction is.
+            using (MainForm main = Ui.Model(Ui.Beam.Take(3).Concat(new[] { "单元荷载,1,1,10,0.5,0,270" }).Concat(simple).ToArray()))
+            {
+                Assert.Empty(Solve(main));
+                Assert.Equal(-5, Ui.Values("Moment")[25], 3);
+            }
+        }
+
+        [Fact]
         public void VerticalCantileverUnderASideLoad()
         {
             using (MainForm main = Ui.Model("结点,1,0,0", "结点,2,0,3", "单元,1,1,2,1,1,1,1,1,1", "支座,1,6,0,0,0", "单元荷载,1,1,10,1,1,270", "单元截面性质,1,1,1"))
