@@ -154,6 +154,8 @@ namespace StructureLab
 
             }
             g.ResetTransform();
+            pen1.Dispose();
+            font1.Dispose();
         }
     }
 }

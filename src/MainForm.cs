@@ -579,8 +579,12 @@ namespace StructureLab
 			showStructure.DrawLine(drawPen, endLineWidthThird[0], endLineWidthThird[1], endLineWidthFirst[0], endLineWidthFirst[1]);
 			showStructure.DrawLine(drawPen, endLineHeightSecond[0], endLineHeightSecond[1], endLineHeightFirst[0], endLineHeightFirst[1]);
 			showStructure.DrawLine(drawPen, endLineHeightThird[0], endLineHeightThird[1], endLineHeightFirst[0], endLineHeightFirst[1]);
-			showStructure.DrawString("x", new Font("Vijaya", 15, FontStyle.Bold), Brushes.Black, (float)words_X[0] - 1, (float)words_X[1] - 4);
-			showStructure.DrawString("y", new Font("Vijaya", 15, FontStyle.Bold), Brushes.Black, (float)words_Y[0], (float)words_Y[1] - 2);
+			using (Font font = new Font("Vijaya", 15, FontStyle.Bold))
+			{
+				showStructure.DrawString("x", font, Brushes.Black, (float)words_X[0] - 1, (float)words_X[1] - 4);
+				showStructure.DrawString("y", font, Brushes.Black, (float)words_Y[0], (float)words_Y[1] - 2);
+			}
+			drawPen.Dispose();
 
 		}
 

@@ -54,7 +54,8 @@ namespace StructureLab
         public void drawPoint(Graphics g)
         {
             g.FillEllipse(Brushes.Blue, this.xCoorTrans - 2, this.yCoorTrans - 2, 4, 4);
-            g.DrawString(pointNo.ToString(), new Font("Times New Roman", 10, FontStyle.Bold), Brushes.Blue, this.xCoorTrans - 25, this.yCoorTrans + 5);
+            using (Font font = new Font("Times New Roman", 10, FontStyle.Bold))
+                g.DrawString(pointNo.ToString(), font, Brushes.Blue, this.xCoorTrans - 25, this.yCoorTrans + 5);
         }
         public bool isNewPaint()
         {

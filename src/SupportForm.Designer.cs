@@ -219,7 +219,7 @@ namespace StructureLab
         /// </summary>
         private void SupportDiagramGroupBox_Paint(object sender, PaintEventArgs e)
         {
-            Graphics g = SupportDiagramGroupBox.CreateGraphics();
+            Graphics g = e.Graphics;
             Pen p1 = new Pen(Color.Black, 1);
             Pen p2 = new Pen(Color.Black, 2);
             int eBetween = SupportDiagramGroupBox.ClientSize.Width / 6;
@@ -235,6 +235,8 @@ namespace StructureLab
             VerticalJoint_graph(eBetween * 3 + 40, Y, p1, p2, g);
             CrossJoint_graph(eBetween * 4 + 40 - 10, Y + 6, p1, p2, g);
             Fixed_graph(eBetween * 5 + 40, Y + 20, p1, p2, g);
+            p1.Dispose();
+            p2.Dispose();
         }
         /// <summary>
         /// 清除资源
