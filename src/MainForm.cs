@@ -289,6 +289,7 @@ namespace StructureLab
 			Moment.Clear();
 			Shear.Clear();
 			Push.Clear();
+			this.deleteFile();
 
             this.thisNoShow();
 

@@ -244,6 +244,11 @@ namespace StructureLab.Tests
                 Assert.NotEqual(before, main.elementData[0].rightXct);
                 Assert.Single(main.Moment);
                 Assert.Equal(main.elementData[0].rightXct, main.Moment[0].rightXct);
+                // Once the model changes, its old results are not drawn again.
+                main.Form_setFormTextValue("结点,3,8,0\n");
+                main.Size = new Size(main.Width - 200, main.Height);
+                Application.DoEvents();
+                Assert.Empty(main.Moment);
             }
         }
     }
