@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace StructureLab
 {
-    public partial class LoadForm : global::System.Windows.Forms.Form
+    public partial class LoadForm : Form
     {
         private System.ComponentModel.IContainer components = null;
 

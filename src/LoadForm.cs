@@ -29,40 +29,10 @@ namespace StructureLab
 
         public Graphics loadShow;//绘画接口
 
-        private setTextValue setFormTextValueHandler;
         public List<Element> elementData;
         public Element thisElement;
 
-        public event setTextValue setFormTextValue
-        {
-            add
-            {
-                // The compare-exchange loop keeps adding and removing handlers atomically. It
-                // retries until no other thread has changed the delegate between the read and the
-                // write.
-                setTextValue current = this.setFormTextValueHandler;
-                setTextValue previous;
-                do
-                {
-                    previous = current;
-                    setTextValue combined = (setTextValue)global::System.Delegate.Combine(previous, value);
-                    current = global::System.Threading.Interlocked.CompareExchange<setTextValue>(ref this.setFormTextValueHandler, combined, previous);
-                }
-                while (!ReferenceEquals(current, previous));
-            }
-            remove
-            {
-                setTextValue current = this.setFormTextValueHandler;
-                setTextValue previous;
-                do
-                {
-                    previous = current;
-                    setTextValue reduced = (setTextValue)global::System.Delegate.Remove(previous, value);
-                    current = global::System.Threading.Interlocked.CompareExchange<setTextValue>(ref this.setFormTextValueHandler, reduced, previous);
-                }
-                while (!ReferenceEquals(current, previous));
-            }
-        }
+        public event setTextValue setFormTextValue;
         public int leftXct = 100;
         public int leftYct = 100;
         public int rightXct = 300;
@@ -166,13 +136,13 @@ namespace StructureLab
             Double value;
             if (this.tbLoadValue.Text == "" || !Double.TryParse(this.tbLoadValue.Text, out value))
             {
-               global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
+               MessageBox.Show("输入荷载错误！");
             }
             else {
                 int loadType;
                 if (!isCorrect(this.cobLeftPlace.Text) || !isCorrect(this.cobToLeftPlace.Text))
                 {
-                    global::System.Windows.Forms.MessageBox.Show("荷载距离输入格式错误！");
+                    MessageBox.Show("荷载距离输入格式错误！");
                 }
                 else
                 {
@@ -182,18 +152,18 @@ namespace StructureLab
                     // start ≤ end. A zero-length range is allowed, and point loads depend on that.
                     if (value1 < 0 || value1 > 1 || value2 < 0 || value2 > 1)
                     {
-                        global::System.Windows.Forms.MessageBox.Show("输入不超过杆长！");
+                        MessageBox.Show("输入不超过杆长！");
                     }
                     else if (value1 > value2)
                     {
-                        global::System.Windows.Forms.MessageBox.Show("荷载左端距离大于右端距离！");
+                        MessageBox.Show("荷载左端距离大于右端距离！");
                     }
                     else
                     {
                         double angel;
                         if (!double.TryParse(this.cobLoadAngle.Text, out angel))
                         {
-                            global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
+                            MessageBox.Show("输入荷载错误！");
                             return;
                         }
                         if (this.cobLoadType.Text == "（1）集中力")
@@ -227,7 +197,7 @@ namespace StructureLab
                         // is formatted with the current culture's number format.
                         String s = "单元荷载," + elementNo + "," + loadType + "," + value + "," + value1 + "," + value2 + "," + angel + "\n";
                         // This throws if no handler has subscribed to setFormTextValue.
-                        setFormTextValueHandler(s);
+                        setFormTextValue(s);
                         Close();
                     }
                     
@@ -503,7 +473,7 @@ namespace StructureLab
             }
             if (!isCorrect(this.cobLeftPlace.Text) || !isCorrect(this.cobToLeftPlace.Text))
             {
-                global::System.Windows.Forms.MessageBox.Show("荷载距离输入格式错误！");
+                MessageBox.Show("荷载距离输入格式错误！");
             }
             else
             {
@@ -511,11 +481,11 @@ namespace StructureLab
                 Double value2 = transferToNum(this.cobToLeftPlace.Text);
                 if (value1 < 0 || value1 > 1 || value2 < 0 || value2 > 1)
                 {
-                    global::System.Windows.Forms.MessageBox.Show("输入不超过杆长！");
+                    MessageBox.Show("输入不超过杆长！");
                 }
                 else if (value1 > value2)
                 {
-                    global::System.Windows.Forms.MessageBox.Show("荷载左端距离大于右端距离！");
+                    MessageBox.Show("荷载左端距离大于右端距离！");
                 }
                 else
                 {
@@ -524,7 +494,7 @@ namespace StructureLab
                     double angel;
                     if (!double.TryParse(this.cobLoadAngle.Text, out angel))
                     {
-                        global::System.Windows.Forms.MessageBox.Show("输入荷载错误！");
+                        MessageBox.Show("输入荷载错误！");
                         return;
                     }
                     int loadAngel = Convert.ToInt32(angel);
