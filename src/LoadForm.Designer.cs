@@ -18,7 +18,7 @@ namespace StructureLab
         }
 
         private System.Windows.Forms.ComboBox cobElementNo;
-        private System.Windows.Forms.Label SupportReminderLabel;
+        private System.Windows.Forms.Label LoadReminderLabel;
         private System.Windows.Forms.ComboBox cobLoadAngle;
         private System.Windows.Forms.Label LoadAngleLabel;
         private System.Windows.Forms.ComboBox cobToLeftPlace;
@@ -40,7 +40,7 @@ namespace StructureLab
         {
             this.LoadGroupBox = new System.Windows.Forms.GroupBox();
             this.cobElementNo = new System.Windows.Forms.ComboBox();
-            this.SupportReminderLabel = new System.Windows.Forms.Label();
+            this.LoadReminderLabel = new System.Windows.Forms.Label();
             this.cobLoadAngle = new System.Windows.Forms.ComboBox();
             this.LoadAngleLabel = new System.Windows.Forms.Label();
             this.cobToLeftPlace = new System.Windows.Forms.ComboBox();
@@ -62,7 +62,7 @@ namespace StructureLab
             // LoadGroupBox
             // 
             this.LoadGroupBox.Controls.Add(this.cobElementNo);
-            this.LoadGroupBox.Controls.Add(this.SupportReminderLabel);
+            this.LoadGroupBox.Controls.Add(this.LoadReminderLabel);
             this.LoadGroupBox.Controls.Add(this.cobLoadAngle);
             this.LoadGroupBox.Controls.Add(this.LoadAngleLabel);
             this.LoadGroupBox.Controls.Add(this.cobToLeftPlace);
@@ -91,14 +91,14 @@ namespace StructureLab
             this.cobElementNo.Size = new System.Drawing.Size(147, 20);
             this.cobElementNo.TabIndex = 36;
             // 
-            // SupportReminderLabel
+            // LoadReminderLabel
             // 
-            this.SupportReminderLabel.AutoSize = true;
-            this.SupportReminderLabel.Location = new System.Drawing.Point(201, 160);
-            this.SupportReminderLabel.Name = "SupportReminderLabel";
-            this.SupportReminderLabel.Size = new System.Drawing.Size(167, 12);
-            this.SupportReminderLabel.TabIndex = 35;
-            this.SupportReminderLabel.Text = "提示：从左端指向右端为0度。";
+            this.LoadReminderLabel.AutoSize = true;
+            this.LoadReminderLabel.Location = new System.Drawing.Point(201, 160);
+            this.LoadReminderLabel.Name = "LoadReminderLabel";
+            this.LoadReminderLabel.Size = new System.Drawing.Size(167, 12);
+            this.LoadReminderLabel.TabIndex = 35;
+            this.LoadReminderLabel.Text = "提示：从左端指向右端为0度。";
             // 
             // cobLoadAngle
             // 
