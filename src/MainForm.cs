@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -582,8 +581,8 @@ namespace StructureLab
 			showStructure.DrawLine(drawPen, endLineHeightThird[0], endLineHeightThird[1], endLineHeightFirst[0], endLineHeightFirst[1]);
 			using (Font font = new Font("Vijaya", 15, FontStyle.Bold))
 			{
-				showStructure.DrawString("x", font, Brushes.Black, (float)words_X[0] - 1, (float)words_X[1] - 4);
-				showStructure.DrawString("y", font, Brushes.Black, (float)words_Y[0], (float)words_Y[1] - 2);
+				showStructure.DrawString("x", font, Brushes.Black, words_X[0] - 1, words_X[1] - 4);
+				showStructure.DrawString("y", font, Brushes.Black, words_Y[0], words_Y[1] - 2);
 			}
 			drawPen.Dispose();
 
@@ -776,10 +775,9 @@ namespace StructureLab
 				File.WriteAllText(dataPath, rtbEdition.Text);
 				Form1 matlabForm = new Form1();
 				matlabForm.button1_Click(null,null);
-				Matrix K0TwoInverse = null;
 				try
 				{
-					K0TwoInverse = matlabForm.K0_two.Inverse();
+					matlabForm.K0_two.Inverse();
 				}
 				catch
 				{
