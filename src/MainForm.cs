@@ -28,7 +28,7 @@ namespace StructureLab
 		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemFile;
 		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemSave;
 		private System.Windows.Forms.RichTextBox rtbEdition;
-		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemNew;
+		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemOpen;
 		
 		private System.Windows.Forms.Label lbDeleteObject;
 		private System.Windows.Forms.Button btnDelete;
@@ -76,7 +76,7 @@ namespace StructureLab
 		private System.Windows.Forms.TextBox tbLeftPush;
 		private System.Windows.Forms.TextBox tbRightPush;
 		private System.Windows.Forms.Button btnViewForce;
-		private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+		private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItemClear;
 
 		private System.ComponentModel.IContainer components = null;
 
@@ -674,7 +674,7 @@ namespace StructureLab
 		}
 		
 		//打开文件 button
-		private void ToolStripMenuItemNew_Click(object sender, System.EventArgs e)
+		private void ToolStripMenuItemOpen_Click(object sender, System.EventArgs e)
 		{
 			// Opening a file replaces the whole model. The lists, the results with their files and
 			// the panel are cleared before the new lines are replayed.
@@ -1229,7 +1229,7 @@ namespace StructureLab
         /// "清空" resets everything: the lists, the text, the results, the result files and the
         /// result panel.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, System.EventArgs e)
+        private void ToolStripMenuItemClear_Click(object sender, System.EventArgs e)
         {
             //删掉obj中的数据
 			this.clearThisObject();
@@ -1278,7 +1278,7 @@ namespace StructureLab
 			this.SectionStripButton = new System.Windows.Forms.ToolStripButton();
 			this.menuStripMain = new System.Windows.Forms.MenuStrip();
 			this.ToolStripMenuItemFile = new System.Windows.Forms.ToolStripMenuItem();
-			this.ToolStripMenuItemNew = new System.Windows.Forms.ToolStripMenuItem();
+			this.ToolStripMenuItemOpen = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItemSave = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItemSolution = new System.Windows.Forms.ToolStripMenuItem();
 			this.ToolStripMenuItemOutput = new System.Windows.Forms.ToolStripMenuItem();
@@ -1318,7 +1318,7 @@ namespace StructureLab
 			this.tbLeftPush = new System.Windows.Forms.TextBox();
 			this.tbRightPush = new System.Windows.Forms.TextBox();
 			this.btnViewForce = new System.Windows.Forms.Button();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+			this.ToolStripMenuItemClear = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStrip1.SuspendLayout();
 			this.menuStripMain.SuspendLayout();
 			this.SuspendLayout();
@@ -1391,7 +1391,7 @@ namespace StructureLab
 			// 
 			this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ToolStripMenuItemFile,
-            this.toolStripMenuItem1,
+            this.ToolStripMenuItemClear,
             this.ToolStripMenuItemSolution,
             this.ToolStripMenuItemOutput});
 			this.menuStripMain.Location = new System.Drawing.Point(0, 0);
@@ -1403,18 +1403,18 @@ namespace StructureLab
 			// ToolStripMenuItemFile
 			// 
 			this.ToolStripMenuItemFile.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.ToolStripMenuItemNew,
+            this.ToolStripMenuItemOpen,
             this.ToolStripMenuItemSave});
 			this.ToolStripMenuItemFile.Name = "ToolStripMenuItemFile";
 			this.ToolStripMenuItemFile.Size = new System.Drawing.Size(44, 21);
 			this.ToolStripMenuItemFile.Text = "文件";
 			// 
-			// ToolStripMenuItemNew
+			// ToolStripMenuItemOpen
 			// 
-			this.ToolStripMenuItemNew.Name = "ToolStripMenuItemNew";
-			this.ToolStripMenuItemNew.Size = new System.Drawing.Size(152, 22);
-			this.ToolStripMenuItemNew.Text = "打开";
-			this.ToolStripMenuItemNew.Click += new System.EventHandler(this.ToolStripMenuItemNew_Click);
+			this.ToolStripMenuItemOpen.Name = "ToolStripMenuItemOpen";
+			this.ToolStripMenuItemOpen.Size = new System.Drawing.Size(152, 22);
+			this.ToolStripMenuItemOpen.Text = "打开";
+			this.ToolStripMenuItemOpen.Click += new System.EventHandler(this.ToolStripMenuItemOpen_Click);
 			// 
 			// ToolStripMenuItemSave
 			// 
@@ -1832,12 +1832,12 @@ namespace StructureLab
 			this.btnViewForce.Visible = false;
 			this.btnViewForce.Click += new System.EventHandler(this.btnViewForce_Click);
 			// 
-			// toolStripMenuItem1
+			// ToolStripMenuItemClear
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(44, 21);
-			this.toolStripMenuItem1.Text = "清空";
-			this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+			this.ToolStripMenuItemClear.Name = "ToolStripMenuItemClear";
+			this.ToolStripMenuItemClear.Size = new System.Drawing.Size(44, 21);
+			this.ToolStripMenuItemClear.Text = "清空";
+			this.ToolStripMenuItemClear.Click += new System.EventHandler(this.ToolStripMenuItemClear_Click);
 			// 
 			// MainForm
 			// 

@@ -140,7 +140,7 @@ namespace StructureLab.Tests
                 string text = Ui.Get<RichTextBox>(main, "rtbEdition").Text;
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click"));
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSave_Click"), form => Ui.ChooseFile(form, path));
-                Ui.Run(() => Ui.Click(main, "ToolStripMenuItemNew_Click"), form => Ui.ChooseFile(form, path));
+                Ui.Run(() => Ui.Click(main, "ToolStripMenuItemOpen_Click"), form => Ui.ChooseFile(form, path));
                 Assert.Equal(text, Ui.Get<RichTextBox>(main, "rtbEdition").Text.TrimEnd('\n') + "\n");
                 Assert.Equal(2, main.pointData.Count);
                 Assert.Equal(2, main.supportData.Count);
@@ -223,7 +223,7 @@ namespace StructureLab.Tests
             using (MainForm main = Ui.Model(Ui.Propped))
             {
                 Ui.Run(() => Ui.Click(main, "ToolStripMenuItemSolution_Click"));
-                Ui.Click(main, "toolStripMenuItem1_Click");
+                Ui.Click(main, "ToolStripMenuItemClear_Click");
                 Assert.Equal("", Ui.Get<RichTextBox>(main, "rtbEdition").Text);
                 Assert.Empty(main.pointData);
                 Assert.Empty(main.Moment);
