@@ -123,10 +123,10 @@ namespace StructureLab
         {
             Pen pen1 = new Pen(Color.DarkSlateGray, 1.0f);
             Font font1 = new Font("Times New Roman", 9.0f);
-            g.TranslateTransform((float)leftXct, (float)leftYct);
+            g.TranslateTransform(leftXct, leftYct);
             // Rotating by minus the angle sends the local +y axis along the member toward its
             // right end. Forces are then plotted along local x.
-            g.RotateTransform((float)(-ElementAngle));
+            g.RotateTransform(-ElementAngle);
             for (int i = 0; i < intInterForce.Count - 1; ++i)
                 g.DrawLine(pen1, intInterForce[i], Convert.ToInt32(0.01 * i * length), intInterForce[i + 1], Convert.ToInt32(0.01 * (i + 1) * length));
 
@@ -146,11 +146,11 @@ namespace StructureLab
                     g.TranslateTransform(intInterForce[extreNo[i]] - 4 - size1.Width / 2, Convert.ToInt32(extreNo[i] * 0.01 * length));
                 // This turns the label back to upright on screen. The member transform is then
                 // rebuilt for the next label, because ResetTransform clears everything.
-                g.RotateTransform((float)ElementAngle);
+                g.RotateTransform(ElementAngle);
                 g.DrawString(s, font1, Brushes.Navy, -size1.Width / 2, -size1.Height / 2);
                 g.ResetTransform();
-                g.TranslateTransform((float)leftXct, (float)leftYct);
-                g.RotateTransform((float)(-ElementAngle));
+                g.TranslateTransform(leftXct, leftYct);
+                g.RotateTransform(-ElementAngle);
 
             }
             g.ResetTransform();

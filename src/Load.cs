@@ -60,8 +60,8 @@ namespace StructureLab
             // The sin/cos pair is measured from the screen Y axis rather than X: sinSeta holds
             // dx/length and cosSeta holds dy/length. A member running straight down-screen gives
             // sin 0, cos 1, angle 0. A zero length divides to NaN or infinity here.
-            this.sinSeta = (double)(this.rightXct - this.leftXct) / this.length;
-            this.cosSeta = (double)(this.rightYct -this.leftYct) / this.length;
+            this.sinSeta = (this.rightXct - this.leftXct) / this.length;
+            this.cosSeta = (this.rightYct -this.leftYct) / this.length;
             this.getThisAngel();
             this.getLoadMidCoor();
             // leftPlace and toLeftPlace are fractions of the member length in 0..1, and the span
