@@ -17,7 +17,6 @@ namespace StructureLab.interForce
         public void button1_Click(object sender, EventArgs e)
         {
             string projectPath = Application.StartupPath;
-            string pathData = projectPath + "\\data.txt";
             string pathLoadMoment = projectPath + "\\Moment.txt";
             string pathLoadShear = projectPath + "\\Shear.txt";
             string pathLoadAxial = projectPath + "\\Axial.txt";
@@ -31,14 +30,13 @@ namespace StructureLab.interForce
             fs0.Close();
             //copy UF.txt to memory
             int rowUF = 0;
-            string path2 = pathUF;
             try
             {
-                using (StreamReader sr9 = new StreamReader(path2))
+                using (StreamReader reader = new StreamReader(pathUF))
                 {
-                    while (sr9.Peek() >= 0)
+                    while (reader.Peek() >= 0)
                     {
-                        string strLine = sr9.ReadLine();
+                        reader.ReadLine();
                         rowUF++;
                     }
                 }
@@ -48,12 +46,12 @@ namespace StructureLab.interForce
                 Console.WriteLine(ex.ToString());
             }
             int columnLoad = 0;
-            StreamReader sr = File.OpenText(path2);
+            StreamReader sr = File.OpenText(pathUF);
             string input = sr.ReadLine();
             string[] line_values = (input ?? "").Split(new char[] { ',' });
             columnLoad = line_values.Length;
             sr.Close();
-            StreamReader sr2 = File.OpenText(path2);
+            StreamReader sr2 = File.OpenText(pathUF);
             double[,] arrayLoadElement = new double[rowUF, columnLoad];
             for (int i = 0; i < rowUF; i++)
             {
@@ -66,14 +64,13 @@ namespace StructureLab.interForce
             }
             sr2.Close();
             int rowPF = 0;
-            path2 = pathPF;
             try
             {
-                using (StreamReader sr8 = new StreamReader(path2))
+                using (StreamReader reader = new StreamReader(pathPF))
                 {
-                    while (sr8.Peek() >= 0)
+                    while (reader.Peek() >= 0)
                     {
-                        string strLine = sr8.ReadLine();
+                        reader.ReadLine();
                         rowPF++;
                     }
                 }
@@ -83,12 +80,12 @@ namespace StructureLab.interForce
                 Console.WriteLine(ex.ToString());
             }
             int columnPF = 0;
-            sr = File.OpenText(path2);
+            sr = File.OpenText(pathPF);
             input = sr.ReadLine();
             line_values = input.Split(new char[] { ',' });
             columnPF = line_values.Length;
             sr.Close();
-            StreamReader sr3 = File.OpenText(path2);
+            StreamReader sr3 = File.OpenText(pathPF);
             double[,] arrayLoads = new double[rowPF, columnPF];
             for (int i = 0; i < rowPF; i++)
             {
@@ -116,8 +113,7 @@ namespace StructureLab.interForce
                 j = 0;
                 while (j < 101)
                 {
-                    double num = Convert.ToDouble(j) / 100.0;
-                    q[j] =num;
+                    q[j] = j / 100.0;
                     sum[j, 1] = q[j];
                     j++;
                 }
@@ -357,7 +353,7 @@ namespace StructureLab.interForce
             this.Controls.Add(this.label1);
             this.Controls.Add(this.textBox1);
             this.Controls.Add(this.button1);
-            this.Name = "Form1";
+            this.Name = "FormElse";
             this.Text = "Form1";
             this.ResumeLayout(false);
             this.PerformLayout();
