@@ -35,13 +35,6 @@ namespace StructureLab.matLab
         //结点力转换成到结点的等效荷载
         public Vector Eq_load()
         {
-            int F_type = this.F_type;
-            double F_size = this.F_size;
-            double po1 = this.po1;
-            double po2 = this.po2;
-            double beta = this.beta;
-            double length = this.length;
-            double alpha = this.alpha;
             //等效荷载矩阵
             //荷载等效的矩阵
             double[] F=new double[6];
@@ -118,9 +111,7 @@ namespace StructureLab.matLab
             // global axes before it is returned.
             Matrix m=f1.MT(alpha);
             Matrix ans = m.Transpose() * mvf;
-            Vector ansv = ans.GetCol(0);
-            
-            return ansv;
+            return ans.GetCol(0);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using TJU.AC.LinearAlgebra;
 
 namespace StructureLab.matLab
 {
@@ -42,7 +43,7 @@ namespace StructureLab.matLab
             this.A = A;
         }
         //计算量单元刚度矩阵
-        public TJU.AC.LinearAlgebra.Matrix Ke()
+        public Matrix Ke()
         {
             //计算各个单元刚度矩阵的数值
             double ke11 = (this.E * this.A) / this.length * Math.Pow(Math.Cos(alpha), 2) + 12 * this.E * this.I / Math.Pow(this.length, 3) * Math.Pow(Math.Sin(alpha), 2);
@@ -63,8 +64,7 @@ namespace StructureLab.matLab
                 {-ke12,-ke22,-ke25,ke12,ke22,-ke25},
                 {ke23,ke25,ke33/2,-ke23,-ke25,ke33}
             };
-            TJU.AC.LinearAlgebra.Matrix ke = (TJU.AC.LinearAlgebra.Matrix)ke1;
-            return ke;
+            return (Matrix)ke1;
         }
     }
 }
